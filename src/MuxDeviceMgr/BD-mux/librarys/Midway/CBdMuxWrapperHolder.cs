@@ -1,0 +1,9 @@
+#nullable disable
+internal class CBdMuxWrapperHolder
+{
+  public static CSfBdMuxWrapper m_pMuxW;
+
+  public CBdMuxWrapperHolder()
+  {
+  }
+}
