@@ -10,9 +10,16 @@ public partial class CSfBdMuxWrapper
   private Ctrl.CCtrl_Main m_Controller;
   private static Mutex m_Sync;
   private bool m_MuxingDone;
+  internal Ctrl.StatusMsg m_LastStatus;
 
   public CSfBdMuxWrapper()
   {
+  }
+
+  public int StartMuxing(SfBdMuxStartParamsCLR StartParams)
+  {
+    this.m_Controller = new Ctrl.CCtrl_Main();
+    return (int) this.m_Controller.Start(StartParams.strProjectDefinitionFilePath, StartParams.fdwEventFlags, this.CallBackProc);
   }
 
   public int CancelMuxing()
@@ -71,5 +78,11 @@ public partial class CSfBdMuxWrapper
     if ((int) StsMsg.StatusNum == 107 || StsMsg.MsgType == Ctrl.MessageType.STATUS_MESSAGE)
       this.m_MuxingDone = true;
     return this.DeliverCallBackProc(StsMsg);
+  }
+
+  private int DeliverCallBackProc(Ctrl.StatusMsg StsMsg)
+  {
+    this.m_LastStatus = StsMsg;
+    return 0;
   }
 }
