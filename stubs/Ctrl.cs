@@ -1,5 +1,5 @@
-// Stand-in for the Blu-ray muxing engine (Ctrl, MuxCommon), not part of this code: it reports progress
-// for each line of the project definition file, muxes nothing and ignores the event flags.
+// Stand-in for the Blu-ray muxing engine (Ctrl, MuxCommon): it reports progress for each line
+// of the project definition file, muxes nothing and ignores the event flags.
 using System;
 using System.Threading;
 

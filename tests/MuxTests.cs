@@ -2,7 +2,6 @@ using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using Ctrl;
-using MuxCommon;
 using Xunit;
 
 public unsafe class MuxTests
@@ -19,7 +18,7 @@ public unsafe class MuxTests
     string path = Path.GetTempFileName();
     File.WriteAllText(path, new string('\n', 20));
     Task<int> run = Task.Run(() => Module1.Start(path, 0));
-    Assert.True(SpinWait.SpinUntil(() => Status().StatusNum == MuxStatusCode.MUX_PROGRESS, 30000));
+    Assert.True(SpinWait.SpinUntil(() => (int) Status().StatusNum == 100, 30000));
     return run;
   }
 
@@ -35,9 +34,9 @@ public unsafe class MuxTests
   public void PausedMuxingEndsOnlyAfterResume()
   {
     Task<int> run = MuxUntilProgress();
-    Module1.Pause();
+    Assert.Equal(100, Module1.Pause());
     Assert.False(run.Wait(5000));
-    Module1.Resume();
+    Assert.Equal(100, Module1.Resume());
     Assert.True(run.Wait(30000) && run.Result == 107);
   }
 
@@ -46,7 +45,7 @@ public unsafe class MuxTests
   {
     Task<int> run = MuxUntilProgress();
     Module1.Cancel();
-    Assert.Equal((int) MuxStatusCode.MUX_CANCELLED, run.Result);
+    Assert.Equal(106, run.Result);
     Assert.Equal(MessageType.STATUS_MESSAGE, Status().MsgType);
   }
 }

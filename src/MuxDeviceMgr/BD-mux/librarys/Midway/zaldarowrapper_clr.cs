@@ -42,7 +42,7 @@ public partial class CSfBdMuxWrapper
   public int PauseMuxing()
   {
     Exception message = null;
-    MuxCommon.MuxStatusCode muxStatusCode;
+    MuxCommon.MuxStatusCode muxStatusCode = 0;
     try
     {
       if (this.m_Controller != null)
@@ -53,13 +53,13 @@ public partial class CSfBdMuxWrapper
       message = ex;
       Debug.WriteLine("exception occurred {0}.", (object) message.Message);
     }
-    return 0;
+    return (int) muxStatusCode;
   }
 
   public int ResumeMuxing()
   {
     Exception message = null;
-    MuxCommon.MuxStatusCode muxStatusCode;
+    MuxCommon.MuxStatusCode muxStatusCode = 0;
     try
     {
       if (this.m_Controller != null)
@@ -70,7 +70,7 @@ public partial class CSfBdMuxWrapper
       message = ex;
       Debug.WriteLine("exception occurred {0}.", (object) message.Message);
     }
-    return 0;
+    return (int) muxStatusCode;
   }
 
   private int CallBackProc(Ctrl.StatusMsg StsMsg)
