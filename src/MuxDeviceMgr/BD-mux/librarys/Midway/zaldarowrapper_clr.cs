@@ -24,19 +24,19 @@ public partial class CSfBdMuxWrapper
 
   public int CancelMuxing()
   {
-    MuxCommon.MuxStatusCode muxStatusCode1 = default (MuxCommon.MuxStatusCode);
+    MuxCommon.MuxStatusCode muxStatusCode = default (MuxCommon.MuxStatusCode);
     Exception exception = null;
     try
     {
       if (this.m_Controller != null)
-        muxStatusCode1 = this.m_Controller.Cancel();
+        muxStatusCode = this.m_Controller.Cancel();
     }
     catch (Exception ex)
     {
       exception = ex;
       Debug.WriteLine("exception occurred {0}.", (object) exception.Message);
     }
-    return (int) muxStatusCode1;
+    return (int) muxStatusCode;
   }
 
   public int PauseMuxing()
