@@ -75,7 +75,7 @@ public partial class CSfBdMuxWrapper
 
   private int CallBackProc(Ctrl.StatusMsg StsMsg)
   {
-    if ((int) StsMsg.StatusNum == 107 || StsMsg.MsgType == Ctrl.MessageType.STATUS_MESSAGE)
+    if (StsMsg.StatusNum == MuxCommon.MuxStatusCode.MUX_DONE || StsMsg.MsgType == Ctrl.MessageType.STATUS_MESSAGE)
       this.m_MuxingDone = true;
     return this.DeliverCallBackProc(StsMsg);
   }
