@@ -41,7 +41,7 @@ public partial class CSfBdMuxWrapper
 
   public int PauseMuxing()
   {
-    Exception message = null;
+    Exception exception = null;
     MuxCommon.MuxStatusCode muxStatusCode = 0;
     try
     {
@@ -50,15 +50,15 @@ public partial class CSfBdMuxWrapper
     }
     catch (Exception ex)
     {
-      message = ex;
-      Debug.WriteLine("exception occurred {0}.", (object) message.Message);
+      exception = ex;
+      Debug.WriteLine("exception occurred {0}.", (object) exception.Message);
     }
     return (int) muxStatusCode;
   }
 
   public int ResumeMuxing()
   {
-    Exception message = null;
+    Exception exception = null;
     MuxCommon.MuxStatusCode muxStatusCode = 0;
     try
     {
@@ -67,8 +67,8 @@ public partial class CSfBdMuxWrapper
     }
     catch (Exception ex)
     {
-      message = ex;
-      Debug.WriteLine("exception occurred {0}.", (object) message.Message);
+      exception = ex;
+      Debug.WriteLine("exception occurred {0}.", (object) exception.Message);
     }
     return (int) muxStatusCode;
   }
